@@ -24,20 +24,20 @@ namespace GlobalVariablesNamespace
             }
         }
 
-        internal static bool SetIfChanged<T>(T value, ref T newValue)
+        internal static bool SetIfChanged<T>(T value, ref T current)
         {
-            if (value == null && newValue == null)
+            if (value == null && current == null)
             {
                 return false;
             }
-            else if (value == null && newValue != null)
+            else if (value == null && current != null)
             {
-                newValue = default;
+                current = default;
                 return true;
             }
-            if (!value.Equals(newValue))
+            if (!value.Equals(current))
             {
-                newValue = value;
+                current = value;
                 return true;
             }
             return false;
